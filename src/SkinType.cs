@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public enum SkinType
+{
+    DAY = 1,
+    NIGHT,
+    NEON,
+    NOTEBOOK,
+    UNDERWATER,
+}
