@@ -1,0 +1,41 @@
+using System;
+using System.IO;
+using UnityEngine;
+
+// The game and the engine stand-in keep static state: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Starts the game as the start example does: a data folder, the GameManager object, frames.
+static class Game
+{
+	public static StringWriter Log;
+
+	// A new data folder, as on a new phone, and a plug-in that answers as it does by default.
+	public static void NewData()
+	{
+		Application.persistentDataPath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+		AndroidJavaClass.AnswerPaid = false;
+		AndroidJavaClass.InterruptVideo = false;
+	}
+
+	// Launches on the current data folder and runs until loading has ended.
+	public static GameManager Launch()
+	{
+		UnityPlayer.Clear();
+		Log = new StringWriter();
+		Console.SetOut(Log);
+		new GameObject("GameManager").AddComponent<GameManager>();
+		UnityPlayer.Run(1.5f);
+		return GameManager.Instance;
+	}
+
+	public static void Run(float seconds = 0.1f)
+	{
+		UnityPlayer.Run(seconds);
+	}
+
+	public static bool IsOpen(string name)
+	{
+		return GameObject.Find(name) != null;
+	}
+}
