@@ -29,6 +29,17 @@ static class Game
 		return GameManager.Instance;
 	}
 
+	// Launches with the course done and starts a game from home.
+	public static GameManager Playing()
+	{
+		NewData();
+		PlayerPrefs.SetInt("Course", 1);
+		GameManager game = Launch();
+		game.GameStart();
+		Run();
+		return game;
+	}
+
 	public static void Run(float seconds = 0.1f)
 	{
 		UnityPlayer.Run(seconds);
