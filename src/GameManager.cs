@@ -420,9 +420,9 @@ public class GameManager : MonoSingleton<GameManager>
 	{
 		if (m_Type != type)
 		{
-			m_Type = type;
 			if (GameDataManager.Instance.UseSkin(type))
 			{
+				m_Type = type;
 				Image[] tPngs = gameObject.GetComponentsInChildren<Image>(true);
 				foreach (Image img in tPngs)
 				{
