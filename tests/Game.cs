@@ -40,9 +40,25 @@ static class Game
 		return game;
 	}
 
+	// Launches on a saved game with bricks and that score, the course done: the pop panel opens.
+	public static GameManager SavedGame(int score)
+	{
+		NewData();
+		PlayerPrefs.SetInt("Course", 1);
+		PlayerPrefs.SetInt("BrickCount", 12);
+		PlayerPrefs.SetInt("GameScore", score);
+		return Launch();
+	}
+
 	public static void Run(float seconds = 0.1f)
 	{
 		UnityPlayer.Run(seconds);
+	}
+
+	// How many times the log holds the text.
+	public static int Logged(string text)
+	{
+		return Log.ToString().Split(text).Length - 1;
 	}
 
 	public static bool IsOpen(string name)

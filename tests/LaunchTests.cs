@@ -29,10 +29,7 @@ public class LaunchTests
 	[Fact]
 	public void SavedGameWithBricksOpensPopOverPausedBoard()
 	{
-		Game.NewData();
-		PlayerPrefs.SetInt("BrickCount", 12);
-		PlayerPrefs.SetInt("GameScore", 300);
-		Game.Launch();
+		Game.SavedGame(300);
 
 		Assert.True(Game.IsOpen("PopPanel"));
 		Assert.True(Game.IsOpen("Board"));

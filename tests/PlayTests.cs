@@ -141,11 +141,7 @@ public class PlayTests
 	[Fact]
 	public void CountdownEndGoesToGameOverAndSavesTheScore()
 	{
-		Game.NewData();
-		PlayerPrefs.SetInt("Course", 1);
-		PlayerPrefs.SetInt("BrickCount", 12);
-		PlayerPrefs.SetInt("GameScore", 300);
-		GameManager game = Game.Launch();
+		GameManager game = Game.SavedGame(300);
 		game.PopContinueGame(0);
 		game.OpenContinuePanel();
 		Game.Run(4.5f);
@@ -192,11 +188,7 @@ public class PlayTests
 	[Fact]
 	public void PopChoicesAtLaunch()
 	{
-		Game.NewData();
-		PlayerPrefs.SetInt("Course", 1);
-		PlayerPrefs.SetInt("BrickCount", 12);
-		PlayerPrefs.SetInt("GameScore", 300);
-		GameManager game = Game.Launch();
+		GameManager game = Game.SavedGame(300);
 		game.PopContinueGame(0);
 		Game.Run();
 		Assert.False(Game.IsOpen("PopPanel"));

@@ -84,11 +84,7 @@ public class StoreTests
 	[Fact]
 	public void CollectMoneyAddsTheLastGamesEarningsOnce()
 	{
-		Game.NewData();
-		PlayerPrefs.SetInt("Course", 1);
-		PlayerPrefs.SetInt("BrickCount", 12);
-		PlayerPrefs.SetInt("GameScore", 300);
-		GameManager game = Game.Launch();
+		GameManager game = Game.SavedGame(300);
 		game.PopContinueGame(0);
 		game.GameOver();
 		game.CollectMoney();
