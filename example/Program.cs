@@ -35,9 +35,18 @@ while (!quit && (line = Console.ReadLine()) != null)
 			Console.WriteLine("no such method: " + words[0]);
 			continue;
 		}
-		object[] values = method.GetParameters().Select((p, i) => i + 1 < words.Length
-			? (p.ParameterType.IsEnum ? Enum.Parse(p.ParameterType, words[i + 1]) : Convert.ChangeType(words[i + 1], p.ParameterType, CultureInfo.InvariantCulture))
-			: p.DefaultValue).ToArray();
+		object[] values;
+		try
+		{
+			values = method.GetParameters().Select((p, i) => i + 1 < words.Length
+				? (p.ParameterType.IsEnum ? Enum.Parse(p.ParameterType, words[i + 1]) : Convert.ChangeType(words[i + 1], p.ParameterType, CultureInfo.InvariantCulture))
+				: p.HasDefaultValue ? p.DefaultValue : throw new ArgumentException("no " + p.Name + " given")).ToArray();
+		}
+		catch (Exception e)
+		{
+			Console.WriteLine("cannot call: " + e.Message);
+			continue;
+		}
 		method.Invoke(GameManager.Instance, values);
 	}
 	UnityPlayer.Run(0.1f);

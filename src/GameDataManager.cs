@@ -171,7 +171,7 @@ public class GameDataManager : MonoSingleton<GameDataManager>
 	{
 		PlayerPrefs.SetInt("GameScore", score);
 		PlayerPrefs.SetInt("GameContinue", continued ? 1 : 0);
-		if (state == (int)GamePlayManager.GameState.GameOver)
+		if (state == (int)GamePlayManager.GameState.GameOver && GamePlayManager.Instance.State != GamePlayManager.GameState.GameOver)
 		{
 			PlayerPrefs.SetInt("BrickCount", 0);
 			PlayerPrefs.SetInt("GameMoney", score);

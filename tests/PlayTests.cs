@@ -64,15 +64,9 @@ public class PlayTests
 	[Fact]
 	public void RestartRecordsTheEndedGameAndStartsAFreshOne()
 	{
-		GameManager game = Game.Playing();
-		game.GamePause();
+		GameManager game = Game.SavedGame(300);
+		game.PopContinueGame(0);
 		Game.Run();
-		game.GameRestart();
-		Game.Run();
-		Assert.False(Game.IsOpen("PausePanel"));
-		Assert.Equal(Playing, GamePlayManager.Instance.State);
-		Assert.Equal(1, GameDataManager.Instance.GradeTimer);
-
 		game.GameOver();
 		Game.Run();
 		game.GameRestart();
@@ -80,7 +74,17 @@ public class PlayTests
 		Assert.False(Game.IsOpen("GameOverPanel"));
 		Assert.True(Game.IsOpen("Board"));
 		Assert.Equal(Playing, GamePlayManager.Instance.State);
-		Assert.Equal(3, GameDataManager.Instance.GradeTimer);
+		Assert.Equal(1, GameDataManager.Instance.GradeTimer);
+		game.CollectMoney();
+		Assert.Equal(300, PlayerPrefs.GetInt("Money"));
+
+		game.GamePause();
+		Game.Run();
+		game.GameRestart();
+		Game.Run();
+		Assert.False(Game.IsOpen("PausePanel"));
+		Assert.Equal(Playing, GamePlayManager.Instance.State);
+		Assert.Equal(2, GameDataManager.Instance.GradeTimer);
 	}
 
 	[Fact]
@@ -159,9 +163,17 @@ public class PlayTests
 	public void RatingPanelOpensAtEveryFifthEndedGameWhileNotRated()
 	{
 		GameManager game = Game.Playing();
-		PlayerPrefs.SetInt("GradeTimer", 4);
+		for (int i = 1; i < 5; i++)
+		{
+			game.GameOver();
+			Game.Run();
+			Assert.False(Game.IsOpen("GradlePanel"));
+			game.GameRestart();
+			Game.Run();
+		}
 		game.GameOver();
 		Game.Run();
+		Assert.Equal(5, GameDataManager.Instance.GradeTimer);
 		Assert.True(Game.IsOpen("GameOverPanel"));
 		Assert.True(Game.IsOpen("GradlePanel"));
 
@@ -170,14 +182,16 @@ public class PlayTests
 		Assert.True(Game.IsOpen("GameOverPanel"));
 
 		game.GameRestart();
+		Game.Run();
 		game.GameOver();
 		Game.Run();
-		Assert.Equal(7, GameDataManager.Instance.GradeTimer);
+		Assert.Equal(6, GameDataManager.Instance.GradeTimer);
 		Assert.False(Game.IsOpen("GradlePanel"));
 
 		game.GradeGame(5);
-		PlayerPrefs.SetInt("GradeTimer", 8);
+		PlayerPrefs.SetInt("GradeTimer", 9);
 		game.GameRestart();
+		Game.Run();
 		game.ContinueToGameOver();
 		Game.Run();
 		Assert.Equal(10, GameDataManager.Instance.GradeTimer);
