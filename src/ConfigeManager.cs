@@ -6,6 +6,7 @@ using Toolkit;
 public class ConfigeManager : MonoSingleton<ConfigeManager>
 {
 	private string m_ScreenshotPath;
+	private Action m_Callback;
 
 	public string ScreenshotPath
 	{
@@ -19,8 +20,20 @@ public class ConfigeManager : MonoSingleton<ConfigeManager>
 
 	public void CaptureScreenshot(Action callback)
 	{
+		File.Delete(m_ScreenshotPath);
 		ScreenCapture.CaptureScreenshot(m_ScreenshotPath);
-		callback();
+		m_Callback += callback;
+	}
+
+	// The engine writes the picture at the end of the frame: call back once it is there.
+	void Update()
+	{
+		if (m_Callback != null && File.Exists(m_ScreenshotPath))
+		{
+			Action callback = m_Callback;
+			m_Callback = null;
+			callback();
+		}
 	}
 
 	// The sprite of that name in the skin in use: Resources/<SKIN>/<name>; null when the skin has none.

@@ -102,7 +102,7 @@ public class GamePlayManager : MonoSingleton<GamePlayManager>
 
 	public void UseSkin(SkinType type)
 	{
-		Sprite sprite = ConfigeManager.Instance.GetSpriteByName(m_Board.sprite.texture.name);
+		Sprite sprite = ConfigeManager.Instance.GetSpriteByName("Skin");
 		if (sprite != null)
 		{
 			m_Board.sprite = sprite;

@@ -199,6 +199,9 @@ public class AdsTests
 	{
 		GameManager game = Game.Playing();
 		game.GameOver();
+		Assert.Equal(System.IO.File.Exists(ConfigeManager.Instance.ScreenshotPath), Game.IsOpen("GameOverPanel"));
+		Game.Run();
+		Assert.True(Game.IsOpen("GameOverPanel") && System.IO.File.Exists(ConfigeManager.Instance.ScreenshotPath));
 		game.GameShare();
 
 		Assert.Equal(1, Game.Logged("gameAnalyticsEvent(End_Share)"));

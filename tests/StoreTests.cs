@@ -45,6 +45,12 @@ public class StoreTests
 		Game.Launch();
 		Assert.Equal(new Vector2(140f, 50f), Find("HomePanel/Button").GetComponent<RectTransform>().sizeDelta);
 		Assert.True(Find("StorePanel/NIGHT/Use").gameObject.activeSelf);
+
+		// A saved skin in use that has no sprites: the board starts blank, and a skin chosen then reskins it.
+		PlayerPrefs.SetInt("UseSkin", 0);
+		game = Game.Launch();
+		game.UseSkin(SkinType.NIGHT);
+		Assert.Equal(140, GamePlayManager.Instance.transform.Find("Board").GetComponent<Image>().sprite.texture.width);
 	}
 
 	[Fact]

@@ -1133,7 +1133,7 @@ public class IxlatorIAPSDK {
 	//读取关卡数据
 	public static void getGSGameData(string strEventKey,string strAttributeKeyName,string strAttributeKeyValue)
 	{
-		object[] parms = new object[5];
+		object[] parms = new object[3];
 		parms[0] = strEventKey;
 		parms[1] =  strAttributeKeyName;
 		parms[2] =strAttributeKeyValue;
