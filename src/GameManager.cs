@@ -112,7 +112,7 @@ public class GameManager : MonoSingleton<GameManager>
 	{
 		if (GameDataManager.Instance.Course)
 		{
-			GameUIManager.Instance.OpenPasuePanel(() =>
+			GameUIManager.Instance.OpenPausePanel(() =>
 				{
 					if (GameUIManager.Instance.UIState())
 						GamePlayManager.Instance.Hide();
@@ -130,7 +130,7 @@ public class GameManager : MonoSingleton<GameManager>
 	{
 		GamePlayManager.Instance.Show();
 
-		GameUIManager.Instance.ClosePasuePanel(() =>
+		GameUIManager.Instance.ClosePausePanel(() =>
 		{
 			GamePlayManager.Instance.GamePlay();
 		}, 0f);
@@ -365,7 +365,7 @@ public class GameManager : MonoSingleton<GameManager>
 					GamePlayManager.Instance.Hide();
 				if (!GameDataManager.Instance.Grade && GameDataManager.Instance.GradeTimer > 0 && GameDataManager.Instance.GradeTimer % 5 == 0)
 				{
-					GameUIManager.Instance.OpenGradlePanel(null, 0f);
+					GameUIManager.Instance.OpenGradePanel(null, 0f);
 				}
 			}, 0f);
 
@@ -387,7 +387,7 @@ public class GameManager : MonoSingleton<GameManager>
 						GamePlayManager.Instance.Hide();
 					if (!GameDataManager.Instance.Grade && GameDataManager.Instance.GradeTimer > 0 && GameDataManager.Instance.GradeTimer % 5 == 0)
 					{
-						GameUIManager.Instance.OpenGradlePanel(null, 0f);
+						GameUIManager.Instance.OpenGradePanel(null, 0f);
 					}
 
 				GAEvent.Instance.ShowBigEndAd(() =>
@@ -466,7 +466,7 @@ public class GameManager : MonoSingleton<GameManager>
 	{
 		if (starCount > 3)
 		{
-			GameUIManager.Instance.CloseGradlePanel(() =>
+			GameUIManager.Instance.CloseGradePanel(() =>
 			{
 				GameDataManager.Instance.GradeIt();
 				GAEvent.Instance.OpenUrl();
@@ -474,7 +474,7 @@ public class GameManager : MonoSingleton<GameManager>
 		}
 		else
 		{
-			GameUIManager.Instance.CloseGradlePanel(null, 0f);
+			GameUIManager.Instance.CloseGradePanel(null, 0f);
 			GameDataManager.Instance.GradeIt();
 			GAEvent.Instance.EmailTo();
 		}
@@ -482,7 +482,7 @@ public class GameManager : MonoSingleton<GameManager>
 
 	public void GradeLater()
 	{
-		GameUIManager.Instance.CloseGradlePanel(null, 0f);
+		GameUIManager.Instance.CloseGradePanel(null, 0f);
 	}
 
 	void OnApplicationFocus(bool focus)

@@ -14,7 +14,7 @@ public class GameUIManager : MonoSingleton<GameUIManager>
 	private GameObject m_Home;
 	private GameObject m_Pause;
 	private GameObject m_Store;
-	private GameObject m_Gradle;
+	private GameObject m_Grade;
 	private GameObject m_Continue;
 	private GameObject m_GameOver;
 	private GameObject m_Pop;
@@ -33,7 +33,7 @@ public class GameUIManager : MonoSingleton<GameUIManager>
 		m_Home = CreatePanel("HomePanel", true);
 		m_Pause = CreatePanel("PausePanel", true);
 		m_Store = CreatePanel("StorePanel", false);
-		m_Gradle = CreatePanel("GradlePanel", false);
+		m_Grade = CreatePanel("GradePanel", false);
 		m_Continue = CreatePanel("ContinuePanel", false);
 		m_GameOver = CreatePanel("GameOverPanel", true);
 		m_Pop = CreatePanel("PopPanel", false);
@@ -83,12 +83,12 @@ public class GameUIManager : MonoSingleton<GameUIManager>
 		Close(m_Home, callback, delay);
 	}
 
-	public void OpenPasuePanel(Action callback, float delay)
+	public void OpenPausePanel(Action callback, float delay)
 	{
 		Open(m_Pause, callback, delay);
 	}
 
-	public void ClosePasuePanel(Action callback, float delay)
+	public void ClosePausePanel(Action callback, float delay)
 	{
 		Close(m_Pause, callback, delay);
 	}
@@ -104,14 +104,14 @@ public class GameUIManager : MonoSingleton<GameUIManager>
 		Close(m_Store, callback, delay);
 	}
 
-	public void OpenGradlePanel(Action callback, float delay)
+	public void OpenGradePanel(Action callback, float delay)
 	{
-		Open(m_Gradle, callback, delay);
+		Open(m_Grade, callback, delay);
 	}
 
-	public void CloseGradlePanel(Action callback, float delay)
+	public void CloseGradePanel(Action callback, float delay)
 	{
-		Close(m_Gradle, callback, delay);
+		Close(m_Grade, callback, delay);
 	}
 
 	// The continue panel's countdown starts with it; at zero the game is over.

@@ -167,7 +167,7 @@ public class PlayTests
 		{
 			game.GameOver();
 			Game.Run();
-			Assert.False(Game.IsOpen("GradlePanel"));
+			Assert.False(Game.IsOpen("GradePanel"));
 			game.GameRestart();
 			Game.Run();
 		}
@@ -175,10 +175,10 @@ public class PlayTests
 		Game.Run();
 		Assert.Equal(5, GameDataManager.Instance.GradeTimer);
 		Assert.True(Game.IsOpen("GameOverPanel"));
-		Assert.True(Game.IsOpen("GradlePanel"));
+		Assert.True(Game.IsOpen("GradePanel"));
 
 		game.GradeLater();
-		Assert.False(Game.IsOpen("GradlePanel"));
+		Assert.False(Game.IsOpen("GradePanel"));
 		Assert.True(Game.IsOpen("GameOverPanel"));
 
 		game.GameRestart();
@@ -186,7 +186,7 @@ public class PlayTests
 		game.GameOver();
 		Game.Run();
 		Assert.Equal(6, GameDataManager.Instance.GradeTimer);
-		Assert.False(Game.IsOpen("GradlePanel"));
+		Assert.False(Game.IsOpen("GradePanel"));
 
 		game.GradeGame(5);
 		PlayerPrefs.SetInt("GradeTimer", 9);
@@ -196,7 +196,7 @@ public class PlayTests
 		Game.Run();
 		Assert.Equal(10, GameDataManager.Instance.GradeTimer);
 		Assert.True(Game.IsOpen("GameOverPanel"));
-		Assert.False(Game.IsOpen("GradlePanel"));
+		Assert.False(Game.IsOpen("GradePanel"));
 	}
 
 	[Fact]
