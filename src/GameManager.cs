@@ -458,7 +458,7 @@ public class GameManager : MonoSingleton<GameManager>
 		}
 		else
 		{
-			GameUIManager.Instance.StoreHit();
+			GameUIManager.Instance.StoreHint();
 		}
 	}
 

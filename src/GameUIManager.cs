@@ -210,7 +210,7 @@ public class GameUIManager : MonoSingleton<GameUIManager>
 	}
 
 	// Not enough money.
-	public void StoreHit()
+	public void StoreHint()
 	{
 		m_Store.transform.Find("Hint").gameObject.SetActive(true);
 	}
