@@ -126,7 +126,7 @@ public class GameDataManager : MonoSingleton<GameDataManager>
 		get { return CountVideo("OpenVideo"); }
 	}
 
-	public int ResumVideo
+	public int ResumeVideo
 	{
 		get { return CountVideo("ResumVideo"); }
 	}
@@ -146,7 +146,7 @@ public class GameDataManager : MonoSingleton<GameDataManager>
 		get { return CountVideo("MiddleVideo"); }
 	}
 
-	public int ContineuVideo
+	public int ContinueVideo
 	{
 		get { return CountVideo("ContineuVideo"); }
 	}

@@ -541,7 +541,7 @@ public class GameManager : MonoSingleton<GameManager>
 				break;
 			case 2:
 				GAEvent.Instance.Resume();
-				GAEvent.Instance.Video_Resume(GameDataManager.Instance.GameDay(), GameDataManager.Instance.ResumVideo);
+				GAEvent.Instance.Video_Resume(GameDataManager.Instance.GameDay(), GameDataManager.Instance.ResumeVideo);
 				break;
 			case 3:
 				GAEvent.Instance.Pause();
@@ -578,7 +578,7 @@ public class GameManager : MonoSingleton<GameManager>
 			ContinueGame();
 			GAEvent.Instance.Continue();
 			GAEvent.Instance.Continueing_Video();
-			GAEvent.Instance.Video_Continue(GameDataManager.Instance.GameDay(), GameDataManager.Instance.ContineuVideo);
+			GAEvent.Instance.Video_Continue(GameDataManager.Instance.GameDay(), GameDataManager.Instance.ContinueVideo);
 		}
 		else
 		{
