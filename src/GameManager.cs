@@ -423,8 +423,7 @@ public class GameManager : MonoSingleton<GameManager>
 			if (GameDataManager.Instance.UseSkin(type))
 			{
 				m_Type = type;
-				Image[] tPngs = gameObject.GetComponentsInChildren<Image>(true);
-				foreach (Image img in tPngs)
+				foreach (Image img in gameObject.GetComponentsInChildren<Image>(true))
 				{
 					if (img.sprite != null)
 					{
