@@ -194,8 +194,7 @@ public class IxlatorIAPSDK {
 	}
 	//是否已经载入横幅广告
 	public static bool ifSucFetchBanner(){
-		int result = getAndroidJavaClass().CallStatic<int>("ifSucFetchBanner");
-		return result==1;
+		return getAndroidJavaClass().CallStatic<int>("ifSucFetchBanner")==1;
 	}
 	//申请横幅广告
 	public static void fetchBanner(){
@@ -215,15 +214,13 @@ public class IxlatorIAPSDK {
 	//检查全屏广告(指定广告位)
 	public static int isBigAdAvailableWithPlacement(string strPlacement){
 		object[] parms = new object[1] {strPlacement};
-		int ret = getAndroidJavaClass().CallStatic<int>("isBigAdAvailableWithPlacement",parms );
-		return ret;
+		return getAndroidJavaClass().CallStatic<int>("isBigAdAvailableWithPlacement",parms );
 	}
 	
 	//检查全屏广告(指定广告位，调用时间广告显示间隔设置)
 	public static int isBigAdAvailableWithPlacementInterval(string strPlacement,int nIntervalSec){
 		object[] parms = new object[2] {strPlacement,nIntervalSec};
-		int ret = getAndroidJavaClass().CallStatic<int>("isBigAdAvailableWithPlacementInterval",parms );
-		return ret;
+		return getAndroidJavaClass().CallStatic<int>("isBigAdAvailableWithPlacementInterval",parms );
 	}
 	
 	//显示全屏广告（兼容之前的方法）
@@ -250,8 +247,7 @@ public class IxlatorIAPSDK {
 	}
 	//判断全屏广告是否准备好(兼容之前的方法)
 	public static bool isBigAdAvailable(){
-		int result = getAndroidJavaClass().CallStatic<int>("isBigAdAvailable");
-		return result==1;
+		return getAndroidJavaClass().CallStatic<int>("isBigAdAvailable")==1;
 	}
 	
 	//获取全屏广告(兼容之前的方法)
@@ -265,15 +261,13 @@ public class IxlatorIAPSDK {
 	}
 	//是否成功下载波音奖励广告
 	public static bool ifSucFetchIncentivizedVideo(){
-		int  result = getAndroidJavaClass().CallStatic<int>("ifSucFetchIncentivizedVideo");
-		return (result==1);
+		return getAndroidJavaClass().CallStatic<int>("ifSucFetchIncentivizedVideo")==1;
 	}
 	
 	//是否成功下载奖励广告(指定广告位)
 	public static int ifSucFetchIncentivizedVideoWithPlacement(string strPlacement){
 		object[] parms = new object[1] {strPlacement};
-		int ret = getAndroidJavaClass().CallStatic<int>("ifSucFetchIncentivizedVideoWithPlacement",parms );
-		return ret;
+		return getAndroidJavaClass().CallStatic<int>("ifSucFetchIncentivizedVideoWithPlacement",parms );
 	}
 	//显示波音奖励广告
 	public static void showIncentivizedVideo(){
@@ -289,8 +283,7 @@ public class IxlatorIAPSDK {
 		getAndroidJavaClass().CallStatic("fetchNormalVideo");
 	}
 	public static bool ifSucFetchNormalVideo(){
-		int  result = getAndroidJavaClass().CallStatic<int>("ifSucFetchNormalVideo");
-		return (result==1);
+		return getAndroidJavaClass().CallStatic<int>("ifSucFetchNormalVideo")==1;
 	}
 	//显示普通视频
 	public static void showNormalVideo(){
@@ -304,8 +297,7 @@ public class IxlatorIAPSDK {
 	}
 	//原生广告是否可以显示
 	public static int isdNativeAdsCanShow(){
-		int result = getAndroidJavaClass().CallStatic<int>("isdNativeAdsCanShow");
-		return result;
+		return getAndroidJavaClass().CallStatic<int>("isdNativeAdsCanShow");
 	}
 	
 	//显示原生广告
@@ -840,8 +832,7 @@ public class IxlatorIAPSDK {
 		getAndroidJavaClass().CallStatic("addPushAd", parms );
 	}
 	public static bool ifSucFetchPushAd(){
-		int result = getAndroidJavaClass().CallStatic<int>("ifSucFetchPushAd");
-		return result==1;
+		return getAndroidJavaClass().CallStatic<int>("ifSucFetchPushAd")==FLAG_FETCH_PUSHAD_SUCCESS;
 	}
 	public static void fetchPushAd(string pAppName, int pLinkAddress){
 		object[] parms = new object[2] {pAppName,pLinkAddress};
@@ -925,18 +916,15 @@ public class IxlatorIAPSDK {
 	public static Int64 getGameanalyticsCfgLong(string strKey)
 	{
 		object[] parms = new object[1] { strKey};
-		Int64 ret = getAndroidJavaClass().CallStatic<Int64>("getGameanalyticsCfgLong", parms );		
-		return ret;
+		return getAndroidJavaClass().CallStatic<Int64>("getGameanalyticsCfgLong", parms );
 	}
 	public static string getGameanalyticsCfgString(string strKey)
 	{
 		object[] parms = new object[1] { strKey};
-		string ret = getAndroidJavaClass().CallStatic<string>("getGameanalyticsCfgString", parms );		
-		return ret;
+		return getAndroidJavaClass().CallStatic<string>("getGameanalyticsCfgString", parms );
 	}
 	public static bool isSucFetchAppWall(){
-		int result = getAndroidJavaClass().CallStatic<int>("isSucFetchAppWall");
-		return result==1;
+		return getAndroidJavaClass().CallStatic<int>("isSucFetchAppWall")==1;
 	}
 	//显示appwall
 	public static void showAppWall(){
@@ -961,8 +949,7 @@ public class IxlatorIAPSDK {
 
 	public static bool isFacebookAlreadyLogin()
 	{
-		int result = getAndroidJavaClass().CallStatic<int>("isFacebookAlreadyLogin");
-		return result==1;
+		return getAndroidJavaClass().CallStatic<int>("isFacebookAlreadyLogin")==1;
 	}
 	
 	public static void loginFacebook()
@@ -1001,8 +988,7 @@ public class IxlatorIAPSDK {
 	}
 	public static string getFacebookUserID()
 	{
-		string userid = getAndroidJavaClass().CallStatic<string>("getFacebookUserID");
-		return userid;
+		return getAndroidJavaClass().CallStatic<string>("getFacebookUserID");
 	}
 	
 	public static string getFacebookUserName(){
@@ -1079,8 +1065,7 @@ public class IxlatorIAPSDK {
 	//是否已经登录
 	public static bool isGSAlreadyLogin()
 	{
-		int result = getAndroidJavaClass().CallStatic<int>("isGSAlreadyLogin");
-		return result==1;
+		return getAndroidJavaClass().CallStatic<int>("isGSAlreadyLogin")==1;
 	}
 	
 	//登录
@@ -1266,40 +1251,34 @@ public class IxlatorIAPSDK {
 	public static string getMixpanelCfgString(string strKey)
 	{
 		object[] parms = new object[1] { strKey};
-		string ret = getAndroidJavaClass().CallStatic<string>("getMixpanelCfgString",parms );		
-		return ret;
+		return getAndroidJavaClass().CallStatic<string>("getMixpanelCfgString",parms );
 	}
 	public static Int64 getMixpanelCfgLong(string strKey)
 	{
 		object[] parms = new object[1] { strKey};
-		Int64 ret = getAndroidJavaClass().CallStatic<Int64>("getMixpanelCfgLong",parms );		
-		return ret;
+		return getAndroidJavaClass().CallStatic<Int64>("getMixpanelCfgLong",parms );
 	}
 	//获取Firebase配置参数
 	public static string getFrieBaseCfgString(string strKey)
 	{
 		object[] parms = new object[1] { strKey};
-		string ret = getAndroidJavaClass().CallStatic<string>("getFrieBaseCfgString",parms );		
-		return ret;
+		return getAndroidJavaClass().CallStatic<string>("getFrieBaseCfgString",parms );
 	}
 	public static Int64 getFrieBaseCfgLong(string strKey)
 	{
 		object[] parms = new object[1] { strKey};
-		Int64 ret = getAndroidJavaClass().CallStatic<Int64>("getFrieBaseCfgLong",parms );		
-		return ret;
+		return getAndroidJavaClass().CallStatic<Int64>("getFrieBaseCfgLong",parms );
 	}
 
 	//使用FireBase DB测试
 	public static string getFirebaseRankID()
 	{
-		string ret = getAndroidJavaClass().CallStatic<string>("getFirebaseRankID");		
-		return ret;
+		return getAndroidJavaClass().CallStatic<string>("getFirebaseRankID");
 	}
 	public static string getFireBaseDBData(string strUrl)
 	{
 		object[] parms = new object[1] { strUrl};
-		string ret = getAndroidJavaClass().CallStatic<string>("getFireBaseDBData",parms );		
-		return ret;
+		return getAndroidJavaClass().CallStatic<string>("getFireBaseDBData",parms );
 	}
 	public static void submitFireBaseScore(string strGame, Int32 nScore)
 	{
